@@ -32,6 +32,8 @@ namespace ICA
         }
 
         //Allow for even chance and to Properly call the Next Integer, the "Dice" Class.
+        //Not saved with the game: only the roll history and count are.
+        [NonSerialized]
         private Random dice = new Random();
 
         //Stores up to 12 rolls for duplicate checking.

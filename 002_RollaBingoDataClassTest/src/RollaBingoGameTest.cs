@@ -1,5 +1,6 @@
 namespace RollaBingoDataClassTest
 {
+    using System.Linq;
     using Microsoft.VisualStudio.TestTools.UnitTesting;
     using ICA;
     
@@ -415,6 +416,36 @@ namespace RollaBingoDataClassTest
 
             actual = target.calculateWinner();
             Assert.AreEqual(expected, actual);
+        }
+
+        /// <summary>
+        ///A test for save and load
+        ///</summary>
+        [TestMethod()]
+        public void saveloadTest()
+        {
+            RollaBingoGame target = new RollaBingoGame();
+            target.callNumber();
+            target.callNumber();
+            target.PlayerCard.NumberCell.BingonumArray[0].Value = target.NumCall.RollVal;
+            target.checkNumber(target.NumCall.RollVal);
+            target.predict("playerwinbutton");
+
+            // Cards, marks, roll history and prediction, as one string to compare.
+            System.Func<RollaBingoGame, string> describe = g => string.Join(" ",
+                g.PlayerCard.NumberCell.BingonumArray.Concat(g.ComCard.NumberCell.BingonumArray).Select(n => n.Value + ":" + n.Called + ":" + n.Check))
+                + " | " + string.Join(" ", g.NumCall.RollArray) + " | " + g.NumCall.RollCount + " " + g.NumCall.RollVal
+                + " | " + g.Prediction + " " + g.PlayerCard.ToWin + " " + g.ComCard.ToWin;
+
+            string path = System.IO.Path.GetTempFileName();
+            target.save(path);
+            RollaBingoGame actual = RollaBingoGame.load(path);
+            System.IO.File.Delete(path);
+
+            Assert.AreEqual(describe(target), describe(actual));
+            // Calling numbers goes on in the opened game.
+            actual.callNumber();
+            Assert.AreEqual(3, actual.NumCall.RollCount);
         }
 
         /// <summary>
