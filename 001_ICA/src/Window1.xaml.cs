@@ -330,10 +330,8 @@ namespace ICA
         {
             if (MessageBox.Show("Starting a New Game will lose the progress of the current game. Are you Sure?", "Start a new Game", MessageBoxButton.YesNo, MessageBoxImage.Warning) == MessageBoxResult.Yes)
             {
-                // Here the UI is refreshed before the reset, so the buttons show the cards from
-                // before reset until the next refresh.
-                resetUI();
                 game.reset();
+                resetUI();
             }
         }
         /////<summary>
