@@ -37,6 +37,25 @@ namespace RollaBingoDataClassTest
         }
 
         /// <summary>
+        ///A test for callNumber: no total is called twice in a game
+        ///</summary>
+        [TestMethod()]
+        public void callNumbernoduplicateTest()
+        {
+            RollaBingoGame target = new RollaBingoGame();
+
+            // Eleven calls must give each total from 2 to 12 once, after which the computer's
+            // card is full.
+            for (int i = 0; i < 11; i++)
+            {
+                target.callNumber();
+            }
+
+            CollectionAssert.AreEqual(Enumerable.Range(2, 11).ToArray(), target.NumCall.RollArray.Take(11).OrderBy(n => n).ToArray());
+            Assert.IsTrue(target.checkforcomWin());
+        }
+
+        /// <summary>
         ///A test for reset
         ///</summary>
         [TestMethod()]
