@@ -87,6 +87,10 @@ namespace ICA
         /// </summary>
         public int roll()
         {
+            //Eleven rolls have given every total from 2 to 12, so none is left until reset.
+            if (rollCount == 11)
+                throw new InvalidOperationException("Every total from 2 to 12 has been rolled.");
+
             //We roll the first die
             RollVal = dice.Next(1, 7);
 

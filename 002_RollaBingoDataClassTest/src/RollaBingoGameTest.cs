@@ -39,7 +39,7 @@ namespace RollaBingoDataClassTest
         /// <summary>
         ///A test for callNumber: no total is called twice in a game
         ///</summary>
-        [TestMethod()]
+        [TestMethod(), Timeout(10000)]
         public void callNumbernoduplicateTest()
         {
             RollaBingoGame target = new RollaBingoGame();
@@ -53,6 +53,8 @@ namespace RollaBingoDataClassTest
 
             CollectionAssert.AreEqual(Enumerable.Range(2, 11).ToArray(), target.NumCall.RollArray.Take(11).OrderBy(n => n).ToArray());
             Assert.IsTrue(target.checkforcomWin());
+            // No total is left to call until the game is reset.
+            Assert.ThrowsException<System.InvalidOperationException>(() => target.callNumber());
         }
 
         /// <summary>
