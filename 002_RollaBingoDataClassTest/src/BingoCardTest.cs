@@ -53,9 +53,9 @@ namespace RollaBingoDataClassTest
 
             target.highProbGen();
 
-            // Passes when index 0 lies between 4 and 10 inclusive, the spread expected from
-            // highProbGen.
-            if (!(target.NumberCell.BingonumArray[0].Value <= 3 || target.NumberCell.BingonumArray[0].Value >= 11 || target.NumberCell.BingonumArray[5].Value <= 3 && target.NumberCell.BingonumArray[5].Value >= 11))
+            // Passes when index 0 and index 5 lie between 4 and 10 inclusive, the spread expected
+            // from highProbGen.
+            if (!(target.NumberCell.BingonumArray[0].Value <= 3 || target.NumberCell.BingonumArray[0].Value >= 11 || target.NumberCell.BingonumArray[5].Value <= 3 || target.NumberCell.BingonumArray[5].Value >= 11))
             {
                 actual = true;
             }

@@ -19,12 +19,12 @@ namespace RollaBingoDataClassTest
         public void BingoCellConstructorTest()
         {
             // The constructor must fill BingonumArray with at least one element, or reading index
-            // 0 throws.
+            // 0 throws, and a new number starts not called.
             BingoCell target = new BingoCell(); 
             bool expected = false;
             bool actual;
 
-            if (target.BingonumArray[0].Called = expected)
+            if (target.BingonumArray[0].Called)
             {
                 actual = true;
             }
