@@ -18,8 +18,8 @@ namespace RollaBingoDataClassTest
         [TestMethod()]
         public void rollTest()
         {
-            // The roller comes from getInstance rather than a constructor, so every test reaches
-            // it through the same accessor.
+            // The roller comes from getInstance rather than a constructor, as the game reaches
+            // it.
             DoubleDice target = DoubleDice.getInstance();
          
             bool expected = true;
@@ -27,7 +27,7 @@ namespace RollaBingoDataClassTest
 
             target.roll();
 
-            if (target.RollVal <= 12 || target.RollVal >= 2)
+            if (target.RollVal <= 12 && target.RollVal >= 2)
             {
                 actual = true;
             }
@@ -83,7 +83,9 @@ namespace RollaBingoDataClassTest
         [TestMethod()]
         public void DoubleDiceConstructorTest()
         {
-            DoubleDice target = DoubleDice.getInstance();
+            // A new instance through the private constructor, as the shared one keeps the other
+            // tests' rolls.
+            DoubleDice target = (DoubleDice)System.Activator.CreateInstance(typeof(DoubleDice), true);
             int expected = 0;
             int actual;
             // Expects RollVal to read 0 when no roll has been made through this instance.
