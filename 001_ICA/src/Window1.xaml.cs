@@ -88,10 +88,9 @@ namespace ICA
             game.callNumber();
             currentdrawlabel.Content = game.NumCall.RollVal;
             //Here is where the number is displayed at the bottom.
-            String numAdd = game.NumCall.RollVal.ToString();
             // displayNum starts as null, and concatenating null gives an empty string, so the list
             // begins with a space, e.g. " 7 4 11".
-            displayNum = displayNum + " " + numAdd; 
+            displayNum = displayNum + " " + game.NumCall.RollVal;
             numberscalledlabel.Content = displayNum;
             //COMPUTER CARD
             calledCheck(comcardone);
@@ -107,8 +106,7 @@ namespace ICA
                 //Let this run unless mute is specified
                 if (!mute)
                 {
-                    Uri BingoAmbience = new Uri(musicmedia, UriKind.Relative);
-                    sound.Source = BingoAmbience;
+                    sound.Source = new Uri(musicmedia, UriKind.Relative);
                     sound.Play();
                 }
                 //Set a dialog box to tell player the computer has won
@@ -126,7 +124,7 @@ namespace ICA
                         MessageBox.Show("You incorrectly predicted that you would win!", "Incorrect Prediction!", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                     }
                 }
-                replyGame();
+                replayGame();
             }
         }
 
@@ -162,8 +160,7 @@ namespace ICA
                 if (!mute)
                 {
                     //Once the player has won, the music will play like a slot machine.
-                    Uri BingoAmbience = new Uri(musicmedia, UriKind.Relative);
-                    sound.Source = BingoAmbience;
+                    sound.Source = new Uri(musicmedia, UriKind.Relative);
                     sound.Play();
                 }
                 MessageBox.Show("Congratulations! You have won the Game!", "You have won the game!", MessageBoxButton.OK, MessageBoxImage.Exclamation);
@@ -178,7 +175,7 @@ namespace ICA
                         MessageBox.Show("You Correctly predicted that you would win!", "Correct Prediction!", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                     }
                 }
-                replyGame();
+                replayGame();
             }
         }
 
@@ -200,7 +197,7 @@ namespace ICA
         }
 
         ///Resets the game after a single instance of the game has been completed 
-        private void replyGame()
+        private void replayGame()
         {
             //Play again?
             if (MessageBox.Show("Want to Play Again?", "Game Over", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
@@ -259,23 +256,23 @@ namespace ICA
             }
             if (readytogo)
             {
-                Window2 nnwind = new Window2();
-                nnwind.Title = "Custom Bingo Card";
-                nnwind.Owner = this;
+                Window2 customwindow = new Window2();
+                customwindow.Title = "Custom Bingo Card";
+                customwindow.Owner = this;
 
-                if (nnwind.ShowDialog() == true)
+                if (customwindow.ShowDialog() == true)
                 {
                     // Reset comes first because it may regenerate the cards, which would overwrite
                     // the slider values written next.
                     game.reset();
                     // Slider values are doubles, and the cast drops any fraction, e.g. 7.9 becomes
                     // 7.
-                    game.PlayerCard.NumberCell.BingonumArray[0].Value = (int)nnwind.sliderone.Value;
-                    game.PlayerCard.NumberCell.BingonumArray[1].Value = (int)nnwind.slidertwo.Value;
-                    game.PlayerCard.NumberCell.BingonumArray[2].Value = (int)nnwind.sliderthree.Value;
-                    game.PlayerCard.NumberCell.BingonumArray[3].Value = (int)nnwind.sliderfour.Value;
-                    game.PlayerCard.NumberCell.BingonumArray[4].Value = (int)nnwind.sliderfive.Value;
-                    game.PlayerCard.NumberCell.BingonumArray[5].Value = (int)nnwind.slidersix.Value;
+                    game.PlayerCard.NumberCell.BingonumArray[0].Value = (int)customwindow.sliderone.Value;
+                    game.PlayerCard.NumberCell.BingonumArray[1].Value = (int)customwindow.slidertwo.Value;
+                    game.PlayerCard.NumberCell.BingonumArray[2].Value = (int)customwindow.sliderthree.Value;
+                    game.PlayerCard.NumberCell.BingonumArray[3].Value = (int)customwindow.sliderfour.Value;
+                    game.PlayerCard.NumberCell.BingonumArray[4].Value = (int)customwindow.sliderfive.Value;
+                    game.PlayerCard.NumberCell.BingonumArray[5].Value = (int)customwindow.slidersix.Value;
                     resetUI();
                 }
             }
@@ -285,15 +282,15 @@ namespace ICA
         {
             if (MessageBox.Show("Changing the options will start a new game. Are you Sure?", "Change Options", MessageBoxButton.YesNo, MessageBoxImage.Warning) == MessageBoxResult.Yes)
             {
-                Window3 nnwind = new Window3();
-                nnwind.Title = "RollaBingo Options";
-                nnwind.Owner = this;
+                Window3 optionswindow = new Window3();
+                optionswindow.Title = "RollaBingo Options";
+                optionswindow.Owner = this;
 
-                if (nnwind.ShowDialog() == true)
+                if (optionswindow.ShowDialog() == true)
                 {
                     
                     // A checked option turns the feature off, so IsChecked true means false here.
-                    if (nnwind.playerpredictoption.IsChecked == true)
+                    if (optionswindow.playerpredictoption.IsChecked == true)
                     {
                         playerPredict = false;
                         comwinbutton.Visibility = Visibility.Hidden;
@@ -305,7 +302,7 @@ namespace ICA
                         comwinbutton.Visibility = Visibility.Visible;
                         playerwinbutton.Visibility = Visibility.Visible;
                     }
-                    if (nnwind.compredictoption.IsChecked == true)
+                    if (optionswindow.compredictoption.IsChecked == true)
                     {
                         comPredict = false;
                         comcalcwinlabel.Visibility = Visibility.Hidden;
@@ -402,8 +399,7 @@ namespace ICA
                     //Loop for the number display increment for each roll.
                     for (int i = 0; i < game.NumCall.RollCount; i++)
                     {
-                        String numAdd = game.NumCall.RollArray[i].ToString();
-                        displayNum = displayNum + " " + numAdd;
+                        displayNum = displayNum + " " + game.NumCall.RollArray[i];
                     }
                     //Restore the current draw, called numbers and checked card buttons.
                     currentdrawlabel.Content = game.NumCall.RollVal;
@@ -482,22 +478,18 @@ namespace ICA
         //The location of the the Predict game win feature being called, the win button click.
         private void winbutton_Click(object sender, RoutedEventArgs e)
         {
-            Button wbtn = (Button)sender;
-            String predictString;
             // Both prediction buttons share this handler, and the sender decides which card is
             // chosen.
-            if (wbtn == comwinbutton)
+            if (sender == comwinbutton)
             {
-                predictString = "comwinbutton";
                 // The string passed must be exactly what game.predict compares against.
-                game.predict(predictString);
+                game.predict("comwinbutton");
                 combingocardlabel.Background = Brushes.Green;
                 playbingocardlabel.Background = Brushes.Red;
             }
             else
             {
-                predictString = "playerwinbutton";
-                game.predict(predictString);
+                game.predict("playerwinbutton");
                 playbingocardlabel.Background = Brushes.Green;
                 combingocardlabel.Background = Brushes.Red;
 
