@@ -124,10 +124,10 @@ namespace RollaBingoDataClassTest
 
             // 7 is on the card and called, so this must return true. 1 can never be a two-dice
             // total or a card value, so it must return false.
-            bool expected1 = target.playernumberCall(a);
-            bool expected2 = target.playernumberCall(b);
+            bool actual1 = target.playernumberCall(a);
+            bool actual2 = target.playernumberCall(b);
                
-            if(expected1 == false || expected2 != false)
+            if(actual1 == false || actual2 != false)
             {
                actual = false;
             }
@@ -161,10 +161,10 @@ namespace RollaBingoDataClassTest
                 target.ComCard.NumberCell.BingonumArray[i].Called = true;
             }
 
-            bool expected1 = target.comnumberCall(a);
-            bool expected2 = target.comnumberCall(b);
+            bool actual1 = target.comnumberCall(a);
+            bool actual2 = target.comnumberCall(b);
 
-            if (expected1 == false || expected2 != false)
+            if (actual1 == false || actual2 != false)
             {
                 actual = false;
             }
@@ -345,7 +345,7 @@ namespace RollaBingoDataClassTest
         ///A test for calculateWinner
         ///</summary>
         [TestMethod()]
-        public void calculateWinnerTestplayer()
+        public void calculateWinnerTestcom()
         {
            
             RollaBingoGame target = new RollaBingoGame(); 
@@ -379,7 +379,7 @@ namespace RollaBingoDataClassTest
         ///A test for calculateWinner
         ///</summary>
         [TestMethod()]
-        public void calculateWinnerTestcom()
+        public void calculateWinnerTestdraw()
         {
             RollaBingoGame target = new RollaBingoGame();
 
@@ -411,7 +411,7 @@ namespace RollaBingoDataClassTest
         ///A test for calculateWinner
         ///</summary>
         [TestMethod()]
-        public void calculateWinnerTestdraw()
+        public void calculateWinnerTestplayer()
         {
             RollaBingoGame target = new RollaBingoGame();
 
