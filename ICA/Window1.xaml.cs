@@ -1,14 +1,7 @@
 using System;
-using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-
-
-using System.Windows.Markup;
-using System.Windows.Media.Effects;
-
-
 using Microsoft.Win32;
 
 namespace ICA
